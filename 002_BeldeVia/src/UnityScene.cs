@@ -1,0 +1,146 @@
+/// <summary>
+/// Scene names here must match the scenes in the build settings; loading records the name in
+/// currentSceneName.
+/// </summary>
+public class UnityScene
+{
+    public const string Achievement = "AchievementScene";
+
+    public const string Aquarium = "iQuariumV2Scene";
+
+    public const string Credit = "CreditScene";
+
+    public const string First = "FirstScene";
+
+    public const string Gacha = "GachaV2Scene";
+
+    public const string InGame = "InGameScene";
+
+    public const string MailBox = "MailBoxScene";
+
+    public const string Main = "MainTitleScene";
+
+    public const string Option = "OptionScene";
+
+    public const string World = "WorldMapScene";
+
+    private static string currentSceneName = string.Empty;
+
+    public static void Escape()
+    {
+    }
+
+    public static void Go(string scene)
+    {
+        UnityScene.currentSceneName = scene;
+        // Application.LoadLevel loads the scene by name and replaces the current one.
+        UnityEngine.Application.LoadLevel(scene);
+    }
+
+    public static void GoAchievement()
+    {
+        UnityScene.currentSceneName = "AchievementScene";
+        UnityEngine.Application.LoadLevel("AchievementScene");
+    }
+
+    public static void GoAquarium()
+    {
+        UnityScene.currentSceneName = "iQuariumV2Scene";
+        UnityEngine.Application.LoadLevel("iQuariumV2Scene");
+    }
+
+    public static void GoCredit()
+    {
+        UnityScene.currentSceneName = "CreditScene";
+        UnityEngine.Application.LoadLevel("CreditScene");
+    }
+
+    public static void GoFirst()
+    {
+        UnityScene.currentSceneName = "FirstScene";
+        UnityEngine.Application.LoadLevel("FirstScene");
+    }
+
+    public static void GoGacha()
+    {
+        UnityScene.currentSceneName = "GachaV2Scene";
+        UnityEngine.Application.LoadLevel("GachaV2Scene");
+    }
+
+    public static void GoGame()
+    {
+        UnityScene.currentSceneName = "InGameScene";
+        UnityEngine.Application.LoadLevel("InGameScene");
+    }
+
+    public static void GoMailBox()
+    {
+        UnityScene.currentSceneName = "MailBoxScene";
+        UnityEngine.Application.LoadLevel("MailBoxScene");
+    }
+
+    public static void GoMain()
+    {
+        UnityScene.currentSceneName = "MainTitleScene";
+        UnityEngine.Application.LoadLevel("MainTitleScene");
+    }
+
+    public static void GoOption()
+    {
+        UnityScene.currentSceneName = "OptionScene";
+        UnityEngine.Application.LoadLevel("OptionScene");
+    }
+
+    /// <summary>
+    /// These flags return fixed values and do not read currentSceneName; only IsInGame checks
+    /// anything at run time.
+    /// </summary>
+    public static bool IsInAqua
+    {
+        get
+        {
+            return true;
+        }
+    }
+
+    public static bool IsInGame
+    {
+        get
+        {
+            // True while a SceneMgr_InGame instance is registered.
+            return SceneMgr_InGame.Instance != null;
+        }
+    }
+
+    public static bool IsInMailBox
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public static bool IsInMainTitle
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public static bool IsInOption
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public static bool IsInWorldMap
+    {
+        get
+        {
+            return true;
+        }
+    }
+}
