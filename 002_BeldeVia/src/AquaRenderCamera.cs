@@ -205,7 +205,16 @@ public class AquaRenderCamera : MonoBehaviour
         LoadFish(m_ListLoadString[m_nCurLoadCount], false);
     }
 
+	/// <summary>
+	/// The fish is loaded hidden and placed at random in front of the camera.
+	/// </summary>
 	bool LoadFish( string strFishID, bool bUseEnvMap ) {
+		CreateFish.Instance.LoadFish(strFishID, delegate(GameObject objFish) {
+			objFish.SetActive(false);
+			SetRandomPlacement(objFish.transform, 5.0f, false);
+			m_listLoadFish.Add(objFish);
+			LoadFishComplete();
+		});
 		return true;
 	}
 }

@@ -6,9 +6,9 @@ public class EquipUtil
     public static int DebugFishId = 0;
     public static void SetEquipInfo()
     {
-        UserModel user = LSingleton<LDataManager>.Instance.UserMod;
-        EquipModel equipmod = LSingleton<LDataManager>.Instance.EquipMod;
-        LCfgLevelData levelCfg = LSingleton<LDataManager>.Instance.GetCfgDataElement<LCfgLevelData>("LevelData", user.CurrentUser.Level);
+        UserModel user = Singleton<LDataManager>.Instance.UserMod;
+        EquipModel equipmod = Singleton<LDataManager>.Instance.EquipMod;
+        LCfgLevelData levelCfg = Singleton<LDataManager>.Instance.GetCfgDataElement<LCfgLevelData>("LevelData", user.CurrentUser.Level);
 
         EquipExAttributes equipAbility = EquipInfo.GetEquipAbility();
         //拉力

@@ -16,7 +16,7 @@ public class UiLoseFishInfo : LBaseUi
        LbFishName.text = TargetFishInfo.currentFish.Name;
        // Length is scaled by 100 before formatting, so 0.85 displays as 85.00 followed by the unit
        // string.
-       LbLength.text = string.Format("{0:N}"+LSingleton<StringUtil>.Instance.GetString(150),TargetFishInfo.m_fFishLength*100);
+       LbLength.text = string.Format("{0:N}"+Singleton<StringUtil>.Instance.GetString(150),TargetFishInfo.m_fFishLength*100);
        loadFishObj();
        starBar.Level = TargetFishInfo.currentFish.Star;
    }
@@ -40,7 +40,7 @@ public class UiLoseFishInfo : LBaseUi
    {
        LCfgFishData data = TargetFishInfo.currentFish;
 
-       LSingleton<LAssetManager>.Instance.LoadAsset("fish", data.FishPatch
+       Singleton<LAssetManager>.Instance.LoadAsset("fish", data.FishPatch
            ,loadingFish, data.FishMolde);
    }
 

@@ -135,6 +135,7 @@ public sealed class iQuariumProc : FSMState<SceneProcedure>
     {
         UpdateBubbleParticle();
         UpdateFish();
+        UpdateFogValue();
 
         UpdateTouchEvent();
     }
@@ -271,12 +272,27 @@ public sealed class iQuariumProc : FSMState<SceneProcedure>
 
     public void ChangeAquarium(string strAquaId, System.Action func)
     {
+        m_strCurrAquaId = strAquaId;
         SetEnvironment();
         BeginLoadFishes(func);
     }
 
+    /// <summary>
+    /// Replaces the fish shown with the current aquarium's, loaded one at a time; func runs after the
+    /// last one, or at once when there are none.
+    /// </summary>
     private void BeginLoadFishes(System.Action func)
     {
+        UnloadFishes();
+        m_listMyFishObj.Clear();
+        m_funcLoadComplete = func;
+        m_iLoadCount = AquaSceneDataManager.DicAquaFish[m_strCurrAquaId].Count;
+        m_nCurLoadCount = 0;
+        m_bLoading = m_iLoadCount > 0;
+        if (m_bLoading)
+            LoadCurFish();
+        else if (func != null)
+            func();
     }
 
     private void LoadFishComplete()
@@ -286,6 +302,7 @@ public sealed class iQuariumProc : FSMState<SceneProcedure>
         // so loads run one at a time.
         if (m_nCurLoadCount >= m_iLoadCount)
         {
+            m_bLoading = false;
             if (m_funcLoadComplete != null)
                 m_funcLoadComplete();
         }
@@ -297,10 +314,24 @@ public sealed class iQuariumProc : FSMState<SceneProcedure>
 
     private void LoadCurFish()
     {
+        AquaSceneDataManager.AquaFish fish = AquaSceneDataManager.DicAquaFish[m_strCurrAquaId][m_nCurLoadCount];
+        LoadFish(m_nCurLoadCount, fish.UID, fish.FishID, fish.FISH_TYPE);
     }
 
+    /// <summary>
+    /// The fish is set in a row across the view by its load order and registered by its UID.
+    /// </summary>
     private bool LoadFish(int loadOrder, string strUID, string strFishID, FISH_TYPE fishType)
     {
+        CreateFish.Instance.LoadFish(strFishID, delegate(GameObject objFish)
+        {
+            objFish.AddComponent<AquaFishObject>();
+            objFish.transform.localScale = Vector3.one * DEF_FISH_SCALE;
+            objFish.transform.position = new Vector3((loadOrder - (m_iLoadCount - 1) * 0.5f) * 0.8f, 0.0f, 0.0f);
+            m_dicLoadedFish[strUID] = objFish;
+            m_listMyFishObj.Add(objFish);
+            LoadFishComplete();
+        });
         return true;
     }
 

@@ -1,4 +1,3 @@
-using LExtension;
 using UnityEngine;
 
 /// <summary>

@@ -44,7 +44,7 @@ namespace BeldeVia.Ui
         public virtual void onCloseClick()
         {
             // Delegates to the shared manager instead of closing this instance directly.
-            LSingleton<LUiManager>.Instance.CloseUI(true);
+            Singleton<LUiManager>.Instance.CloseUI(true);
         }
 
 

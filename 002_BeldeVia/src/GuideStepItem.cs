@@ -1,0 +1,6 @@
+/// <summary>
+/// One step of the beginner guide.
+/// </summary>
+public class GuideStepItem
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The item an active UI element shows.
+/// </summary>
+public class UiActiveItem
+{
+}
