@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System;
+using UnityEditor;
 
 
 public class FishAnimation
@@ -50,6 +51,7 @@ public class FishAnimation
     }
     public void AddFishAnimation()
     {
+        ChangeBoneName(m_objReadFish.transform);
         // Loop bound is AnimateName, the shorter array, so AnimateName___ must be at least as
         // long.
         for (int i = 0; i < AnimateName.Length; i++)
@@ -88,10 +90,26 @@ public class FishAnimation
             ChangeBoneName(tran.GetChild(i));
         }
     }
+    /// <summary>
+    /// Saves each curve of the clip in the format ReadAnimateToFile reads, its path in the read fish's
+    /// bone names.
+    /// </summary>
     public void WriteAnimateToFile(string strFishID, string strAnimateName, GameObject objFish)
     {
         if (!m_bSimple)
         {
+            AnimationClip animationClip = objFish.GetComponentInChildren<Animation>().GetClip(strAnimateName);
+            Directory.CreateDirectory(GetFileFolderPath(strFishID));
+            StreamWriter streamWriter = new StreamWriter(GetFilePath(strFishID, strAnimateName), false, Encoding.Default);
+            foreach (EditorCurveBinding binding in AnimationUtility.GetCurveBindings(animationClip))
+            {
+                streamWriter.WriteLine("N," + GetCryptProperty(binding.propertyName, true) + "," + GetCryptPath(binding.path));
+                foreach (Keyframe key in AnimationUtility.GetEditorCurve(animationClip, binding).keys)
+                {
+                    streamWriter.WriteLine(key.time + "," + key.value);
+                }
+            }
+            streamWriter.Close();
         }
     }
     /// <summary>

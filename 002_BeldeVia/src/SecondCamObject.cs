@@ -29,6 +29,7 @@ public class SecondCamObject : MonoBehaviour
 
     void InitRenderTexture()
     {
+        m_RenderTexture = new RenderTexture(Screen.width, Screen.height, 24);
     }
 
     void LateUpdate()

@@ -92,14 +92,14 @@ public class UnityScene
     }
 
     /// <summary>
-    /// These flags return fixed values and do not read currentSceneName; only IsInGame checks
-    /// anything at run time.
+    /// These flags compare currentSceneName with their scene; IsInGame checks for the fishing scene's
+    /// manager instead.
     /// </summary>
     public static bool IsInAqua
     {
         get
         {
-            return true;
+            return UnityScene.currentSceneName == Aquarium;
         }
     }
 
@@ -116,7 +116,7 @@ public class UnityScene
     {
         get
         {
-            return false;
+            return UnityScene.currentSceneName == MailBox;
         }
     }
 
@@ -124,7 +124,7 @@ public class UnityScene
     {
         get
         {
-            return false;
+            return UnityScene.currentSceneName == Main;
         }
     }
 
@@ -132,7 +132,7 @@ public class UnityScene
     {
         get
         {
-            return false;
+            return UnityScene.currentSceneName == Option;
         }
     }
 
@@ -140,7 +140,7 @@ public class UnityScene
     {
         get
         {
-            return true;
+            return UnityScene.currentSceneName == World;
         }
     }
 }

@@ -121,3 +121,35 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEditor
+{
+    using UnityEngine;
+
+    /// <summary>
+    /// Stand-in for the engine's editor API: where a curve of a clip is bound.
+    /// </summary>
+    public struct EditorCurveBinding
+    {
+        public string path;
+        public string propertyName;
+        public Type type;
+    }
+
+    /// <summary>
+    /// Stand-in for the engine's editor API: the curves that AnimationClip.SetCurve stored.
+    /// </summary>
+    public static class AnimationUtility
+    {
+        public static EditorCurveBinding[] GetCurveBindings(AnimationClip clip)
+        {
+            return clip.m_listCurve.ConvertAll(c => new EditorCurveBinding { path = c.Item1, type = c.Item2, propertyName = c.Item3 }).ToArray();
+        }
+
+        public static AnimationCurve GetEditorCurve(AnimationClip clip, EditorCurveBinding binding)
+        {
+            Tuple<string, Type, string, AnimationCurve> curve = clip.m_listCurve.Find(c => c.Item1 == binding.path && c.Item2 == binding.type && c.Item3 == binding.propertyName);
+            return curve == null ? null : curve.Item4;
+        }
+    }
+}

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using UnityEditor;
 using UnityEngine;
 using Xunit;
 
@@ -135,7 +136,66 @@ public class AquariumTests
             Directory.Delete(folder);
         }
         Assert.Null(anim.GetClip("ani_jump"));
-        Assert.NotNull(anim.GetClip("Jump"));
+        Assert.Equal(new[] { "Bone_1:m_LocalPosition.x:0=0.5 1=1.5", "Bone_1/Bone_2:m_LocalRotation.w:0.5=1" }, Curves(anim.GetClip("Jump")));
+    }
+
+    static List<string> Curves(AnimationClip clip)
+    {
+        List<string> curves = new List<string>();
+        foreach (EditorCurveBinding binding in AnimationUtility.GetCurveBindings(clip))
+        {
+            string curve = binding.path + ":" + binding.propertyName + ":";
+            foreach (Keyframe key in AnimationUtility.GetEditorCurve(clip, binding).keys)
+                curve += key.time + "=" + key.value + " ";
+            curves.Add(curve.TrimEnd());
+        }
+        return curves;
+    }
+
+    static GameObject Fish(string name)
+    {
+        GameObject fish = new GameObject(name);
+        fish.AddComponent<Animation>();
+        GameObject spine = new GameObject("Spine");
+        spine.transform.SetParent(fish.transform);
+        new GameObject("Tail").transform.SetParent(spine.transform);
+        return fish;
+    }
+
+    [Fact]
+    public void AddFishAnimationCopiesTheWriteFishCurvesUnderRenamedBones()
+    {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        Application.LoadLevel("Test");
+        GameObject writeFish = Fish("Write");
+        foreach (string name in FishAnimation.AnimateName___)
+        {
+            AnimationClip clip = new AnimationClip();
+            AnimationCurve curve = new AnimationCurve();
+            curve.AddKey(0f, name.Length);
+            curve.AddKey(1f, 2f);
+            clip.SetCurve("Spine/Tail", typeof(Transform), "m_LocalScale.y", curve);
+            writeFish.GetComponent<Animation>().AddClip(clip, name);
+        }
+        GameObject readFish = Fish("Read");
+        FishAnimation fishAni = new FishAnimation();
+        fishAni.SetWriteFish(writeFish);
+        try
+        {
+            fishAni.AddFishAnimation("7002", readFish, null);
+        }
+        finally
+        {
+            for (int i = 0; i < FishAnimation.AnimateName.Length; i++)
+                File.Delete(fishAni.GetFilePath("7002", FishAnimation.AnimateName___[i]));
+            Directory.Delete(fishAni.GetFileFolderPath("7002"));
+        }
+        Assert.Equal("7002", readFish.name);
+        Assert.Equal("Bone_2", readFish.transform.GetChild(0).GetChild(0).name);
+        Animation anim = readFish.GetComponent<Animation>();
+        for (int i = 0; i < FishAnimation.AnimateName.Length; i++)
+            Assert.Equal(new[] { "Bone_1/Bone_2:m_LocalScale.y:0=" + FishAnimation.AnimateName___[i].Length + " 1=2" }, Curves(anim.GetClip(FishAnimation.AnimateName[i])));
+        Assert.Null(anim.GetClip("ani_jump_high"));
     }
 
     [Fact]
@@ -147,6 +207,33 @@ public class AquariumTests
         Assert.True(UnityScene.IsInGame);
         Object.Destroy(manager);
         Assert.False(UnityScene.IsInGame);
+    }
+
+    [Fact]
+    public void SceneFlagsFollowTheSceneGoneTo()
+    {
+        UnityScene.GoAquarium();
+        Assert.True(UnityScene.IsInAqua);
+        Assert.False(UnityScene.IsInWorldMap);
+        UnityScene.Go(UnityScene.World);
+        Assert.False(UnityScene.IsInAqua);
+        Assert.True(UnityScene.IsInWorldMap);
+    }
+
+    [Fact]
+    public void SecondCameraRendersToItsTextureAndBack()
+    {
+        Application.LoadLevel("Test");
+        MainCamera();
+        SecondCamObject second = new GameObject("Second").AddComponent<SecondCamObject>();
+        Camera cam = second.gameObject.AddComponent<Camera>();
+        Host.RunFrame(0.02f);
+        RenderTexture texture = second.GetRenderTexture();
+        Assert.Equal(Screen.width, texture.width);
+        second.ActiveRenderTexture(true);
+        Assert.Same(texture, cam.targetTexture);
+        second.ActiveRenderTexture(false);
+        Assert.Null(cam.targetTexture);
     }
 
     [Fact]

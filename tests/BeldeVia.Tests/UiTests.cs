@@ -19,6 +19,17 @@ public class UiTests
         protected override void onShow() { Calls.Add("show"); }
         protected override void onHide() { Calls.Add("hide"); }
         protected override void onClose() { Calls.Add("close"); }
+        public LUiParam Param { get { return UiParam; } }
+    }
+
+    [Fact]
+    public void ViewKeepsTheParameterItIsShownWith()
+    {
+        Application.LoadLevel("Test");
+        RecordingView view = new GameObject("View").AddComponent<RecordingView>();
+        LUiParam param = new LUiParam();
+        Singleton<LUiManager>.Instance.ShowUI(view, param);
+        Assert.Same(param, view.Param);
     }
 
     [Fact]

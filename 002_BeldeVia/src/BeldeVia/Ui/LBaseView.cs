@@ -24,11 +24,17 @@ namespace BeldeVia.Ui
         }
 
         /// <summary>
-        /// Read-only here; nothing in this class assigns mParam.
+        /// The parameter the view was last shown with.
         /// </summary>
         protected LUiParam UiParam
         {
             get { return mParam; }
+        }
+
+        public override void Show(LUiParam _param)
+        {
+            mParam = _param;
+            base.Show(_param);
         }
 
         /// <summary>
