@@ -95,7 +95,8 @@ public class UiTests
         RecordingView second = new GameObject("Second").AddComponent<RecordingView>();
         first.IsHideActive = true;
         LUiManager manager = Singleton<LUiManager>.Instance;
-        manager.ShowUI(first, null);
+        LUiParam param = new LUiParam();
+        manager.ShowUI(first, param);
         manager.ShowUI(second, null);
         Assert.Same(first, second.LastUi);
         Assert.False(first.gameObject.activeSelf);
@@ -104,6 +105,7 @@ public class UiTests
         Assert.True(second == null);
         Assert.True(first.IsShow && first.gameObject.activeSelf);
         Assert.Equal(new[] { "show", "hide", "show" }, first.Calls);
+        Assert.Same(param, first.Param);
         manager.CloseUI(false);
         Assert.True(first == null);
     }

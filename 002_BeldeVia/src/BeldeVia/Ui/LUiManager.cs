@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using BeldeVia.Common;
+
 namespace BeldeVia.Ui
 {
     /// <summary>
@@ -6,9 +9,11 @@ namespace BeldeVia.Ui
     public class LUiManager
     {
         LBaseView mCurrentUi;
+        Dictionary<LBaseView, LUiParam> mDicParam = new Dictionary<LBaseView, LUiParam>();
 
-        public void ShowUI(LBaseView view, BeldeVia.Common.LUiParam param)
+        public void ShowUI(LBaseView view, LUiParam param)
         {
+            mDicParam[view] = param;
             if (mCurrentUi != null && mCurrentUi != view)
             {
                 view.LastUi = mCurrentUi;
@@ -19,7 +24,8 @@ namespace BeldeVia.Ui
         }
 
         /// <summary>
-        /// Closes the current view; with isShowLast its LastUi is shown again and becomes current.
+        /// Closes the current view; with isShowLast its LastUi is shown again, with its parameter, and
+        /// becomes current.
         /// </summary>
         public void CloseUI(bool isShowLast)
         {
@@ -28,12 +34,15 @@ namespace BeldeVia.Ui
                 return;
             }
             LBaseView last = mCurrentUi.LastUi;
+            mDicParam.Remove(mCurrentUi);
             mCurrentUi.Close();
             mCurrentUi = null;
             if (isShowLast && last != null)
             {
+                LUiParam param;
+                mDicParam.TryGetValue(last, out param);
                 mCurrentUi = last;
-                last.Show(null);
+                last.Show(param);
             }
         }
     }
