@@ -162,14 +162,14 @@ public class TimeAnimation
     }
 
     /// <summary>
-    /// Marks shown but restarts from zero and keeps updating; m_time_last is not reset here, so the
-    /// first step uses whatever time was last stored.
+    /// Marks shown but restarts from zero at the current real time and keeps updating.
     /// </summary>
     public void ForcedShow()
     {
         this.m_stable = true;
         this.m_show = true;
         this.m_time_cur = 0f;
+        this.m_time_last = UnityEngine.Time.realtimeSinceStartup;
         this.m_delegateAni(0f, TimeAnimation.Ani.BeginShow);
         this.m_delegateUpdate = new TimeAnimation.DelegateUpdate(this.UpdateShow);
     }

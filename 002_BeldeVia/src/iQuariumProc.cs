@@ -279,14 +279,14 @@ public sealed class iQuariumProc : FSMState<SceneProcedure>
 
     /// <summary>
     /// Replaces the fish shown with the current aquarium's, loaded one at a time; func runs after the
-    /// last one, or at once when there are none.
+    /// last one, or at once when there are none or the aquarium has no scene data.
     /// </summary>
     private void BeginLoadFishes(System.Action func)
     {
         UnloadFishes();
         m_listMyFishObj.Clear();
         m_funcLoadComplete = func;
-        m_iLoadCount = AquaSceneDataManager.DicAquaFish[m_strCurrAquaId].Count;
+        m_iLoadCount = AquaSceneDataManager.DicAquaFish.ContainsKey(m_strCurrAquaId) ? AquaSceneDataManager.DicAquaFish[m_strCurrAquaId].Count : 0;
         m_nCurLoadCount = 0;
         m_bLoading = m_iLoadCount > 0;
         if (m_bLoading)

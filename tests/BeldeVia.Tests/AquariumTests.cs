@@ -104,6 +104,13 @@ public class AquariumTests
         Assert.True(bass == null);
         Assert.Null(aquarium.GetFishObject("A1"));
         GameObject carp = aquarium.GetFishObject("B1");
+        int calls = 0;
+        aquarium.ChangeAquarium("1000009", () => calls++);
+        Assert.Equal(1, calls);
+        Assert.True(carp == null);
+        Assert.Null(aquarium.GetFishObject(0));
+        aquarium.ChangeAquarium("1000002", null);
+        carp = aquarium.GetFishObject("B1");
         procedure.ChangeState(null);
         Assert.True(carp == null);
         Assert.Null(aquarium.GetFishObject("B1"));

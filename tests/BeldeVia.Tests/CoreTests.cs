@@ -109,6 +109,11 @@ public class CoreTests
         ani.ShowJust();
         Assert.True(ani.IsShowComplete);
         Assert.Equal("EndShow:1.0", events[6]);
+        Thread.Sleep(550);
+        ani.ForcedShow();
+        Thread.Sleep(20);
+        ani.Update();
+        Assert.StartsWith("Moving:", events[8]);
     }
 
     [Fact]

@@ -85,6 +85,22 @@ public class UiTests
         Host.RunFrame(0.3f);
         Assert.Equal("close", view.Calls[3]);
         Assert.True(go == null);
+
+        GameObject other = new GameObject("Other");
+        RecordingView screen = other.AddComponent<RecordingView>();
+        screen.CloseAction = other.AddComponent<LUUiAction>();
+        screen.CloseAction.From = 1f;
+        screen.CloseAction.To = 0f;
+        screen.IsHideActive = true;
+        screen.Show(null);
+        screen.Hide();
+        Host.RunFrame(0.1f);
+        Assert.Equal(2f / 3f, other.transform.localScale.x, 3);
+        Host.RunFrame(0.2f);
+        Assert.False(other.activeSelf);
+        screen.Close();
+        Assert.Equal(new[] { "show", "hide", "close" }, screen.Calls);
+        Assert.True(other == null);
     }
 
     [Fact]
