@@ -26,7 +26,7 @@ namespace BeldeVia.Ui
         /// <summary>
         /// The parameter the view was last shown with.
         /// </summary>
-        protected LUiParam UiParam
+        protected internal LUiParam UiParam
         {
             get { return mParam; }
         }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using BeldeVia.Common;
 
 namespace BeldeVia.Ui
@@ -9,11 +8,9 @@ namespace BeldeVia.Ui
     public class LUiManager
     {
         LBaseView mCurrentUi;
-        Dictionary<LBaseView, LUiParam> mDicParam = new Dictionary<LBaseView, LUiParam>();
 
         public void ShowUI(LBaseView view, LUiParam param)
         {
-            mDicParam[view] = param;
             if (mCurrentUi != null && mCurrentUi != view)
             {
                 view.LastUi = mCurrentUi;
@@ -34,15 +31,12 @@ namespace BeldeVia.Ui
                 return;
             }
             LBaseView last = mCurrentUi.LastUi;
-            mDicParam.Remove(mCurrentUi);
             mCurrentUi.Close();
             mCurrentUi = null;
             if (isShowLast && last != null)
             {
-                LUiParam param;
-                mDicParam.TryGetValue(last, out param);
                 mCurrentUi = last;
-                last.Show(param);
+                last.Show(last.UiParam);
             }
         }
     }
