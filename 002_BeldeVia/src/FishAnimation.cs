@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using System;
 using UnityEditor;
 
@@ -106,7 +107,7 @@ public class FishAnimation
                 streamWriter.WriteLine("N," + GetCryptProperty(binding.propertyName, true) + "," + GetCryptPath(binding.path));
                 foreach (Keyframe key in AnimationUtility.GetEditorCurve(animationClip, binding).keys)
                 {
-                    streamWriter.WriteLine(key.time + "," + key.value);
+                    streamWriter.WriteLine(key.time.ToString(CultureInfo.InvariantCulture) + "," + key.value.ToString(CultureInfo.InvariantCulture));
                 }
             }
             streamWriter.Close();
@@ -132,10 +133,10 @@ public class FishAnimation
         }
         AnimationClip animationClip = new AnimationClip();
         string filePath = GetFilePath(strFishID, strAnimateName);
-        FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+        using FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
         // Encoding.Default follows the machine's code page, so files must be written with the same
         // one.
-        StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
+        using StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
         streamReader.BaseStream.Seek(0, SeekOrigin.Begin);
         string strline;
         string strProperty;
@@ -161,9 +162,8 @@ public class FishAnimation
                 string sttime;
                 string stValue;
                 GetString(strline, false, out sttime, out stValue);
-                // float.Parse uses the current culture, so a comma decimal separator would break
-                // the comma-split lines.
-                animationCurve1.AddKey(float.Parse(sttime), float.Parse(stValue));
+                // Numbers are read with a dot whatever the machine's culture, as they are written.
+                animationCurve1.AddKey(float.Parse(sttime, CultureInfo.InvariantCulture), float.Parse(stValue, CultureInfo.InvariantCulture));
                 strline = streamReader.ReadLine();
             }
             // Headers store the property as an index into the Transform property table, e.g. "4"

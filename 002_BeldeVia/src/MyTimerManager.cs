@@ -138,13 +138,15 @@ public class MyTimerManager
         foreach( MyTimer timer in m_listTimer)
             timer.Update();
 
-        // remove
-        foreach( MyTimer timer in m_dicRemoveTimer.Keys )
+        // remove; a timer released by a remove-after callback is removed on the next Update
+        Dictionary<MyTimer, DelegateRemoveTimerAfter> dicRemoveTimer = m_dicRemoveTimer;
+        m_dicRemoveTimer = new Dictionary<MyTimer, DelegateRemoveTimerAfter>();
+        foreach( MyTimer timer in dicRemoveTimer.Keys )
         {
             m_listTimer.Remove( timer );
-            m_dicRemoveTimer[timer]();
+            dicRemoveTimer[timer]();
         }
 
-        m_dicRemoveTimer.Clear();
+        dicRemoveTimer.Clear();
     }
 }

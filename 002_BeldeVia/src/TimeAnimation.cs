@@ -166,7 +166,7 @@ public class TimeAnimation
     /// </summary>
     public void ForcedShow()
     {
-        this.m_stable = true;
+        this.m_stable = false;
         this.m_show = true;
         this.m_time_cur = 0f;
         this.m_time_last = UnityEngine.Time.realtimeSinceStartup;

@@ -50,6 +50,11 @@ public class UiLoseFishInfo : LBaseUi
    /// </summary>
    void loadingFish(GameObject go)
    {
+       // A model from an earlier show that arrived after its hide is replaced, not left behind.
+       if (mFishObj)
+       {
+           Destroy(mFishObj);
+       }
        mFishObj = go;
        mFishObj.layer = LayerMask.NameToLayer("UI");
        mFishObj.transform.SetParent(mTsSelf);

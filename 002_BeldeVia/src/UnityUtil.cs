@@ -321,9 +321,15 @@ public class UnityUtil
         {
             return string.Empty;
         }
-        // Convert.FromBase64String throws FormatException on invalid input rather than returning
-        // null.
-        byte[] bytes = Convert.FromBase64String(s);
+        // Invalid base64 gives an empty string as null does.
+        byte[] bytes = null;
+        try
+        {
+            bytes = Convert.FromBase64String(s);
+        }
+        catch (FormatException)
+        {
+        }
         if (bytes == null)
         {
             return string.Empty;
@@ -390,9 +396,9 @@ public class UnityUtil
     {
         try
         {
-            // FileMode.Create truncates an existing file. An exception after opening leaves the
-            // stream to be closed by finalization.
-            FileStream stream = new FileStream(path, FileMode.Create);
+            // FileMode.Create truncates an existing file. An exception after opening still closes
+            // the stream.
+            using FileStream stream = new FileStream(path, FileMode.Create);
             stream.Seek(0L, SeekOrigin.Begin);
             stream.Write(data, 0, data.Length);
             stream.Close();

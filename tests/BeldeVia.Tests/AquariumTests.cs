@@ -119,7 +119,7 @@ public class AquariumTests
     [Fact]
     public void ReadAnimateToFileReplacesTheClipWithTheFileCurves()
     {
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = CommaDecimals();
         Application.LoadLevel("Test");
         FishAnimation fishAni = new FishAnimation();
         GameObject fish = new GameObject("Fish");
@@ -153,10 +153,19 @@ public class AquariumTests
         {
             string curve = binding.path + ":" + binding.propertyName + ":";
             foreach (Keyframe key in AnimationUtility.GetEditorCurve(clip, binding).keys)
-                curve += key.time + "=" + key.value + " ";
+                curve += key.time.ToString(CultureInfo.InvariantCulture) + "=" + key.value.ToString(CultureInfo.InvariantCulture) + " ";
             curves.Add(curve.TrimEnd());
         }
         return curves;
+    }
+
+    // A machine whose culture writes 0.5 as "0,5" and reads "." as a group separator.
+    static CultureInfo CommaDecimals()
+    {
+        CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        culture.NumberFormat.NumberDecimalSeparator = ",";
+        culture.NumberFormat.NumberGroupSeparator = ".";
+        return culture;
     }
 
     static GameObject Fish(string name)
@@ -172,7 +181,7 @@ public class AquariumTests
     [Fact]
     public void AddFishAnimationCopiesTheWriteFishCurvesUnderRenamedBones()
     {
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = CommaDecimals();
         Application.LoadLevel("Test");
         GameObject writeFish = Fish("Write");
         foreach (string name in FishAnimation.AnimateName___)
@@ -180,7 +189,7 @@ public class AquariumTests
             AnimationClip clip = new AnimationClip();
             AnimationCurve curve = new AnimationCurve();
             curve.AddKey(0f, name.Length);
-            curve.AddKey(1f, 2f);
+            curve.AddKey(1f, 2.5f);
             clip.SetCurve("Spine/Tail", typeof(Transform), "m_LocalScale.y", curve);
             writeFish.GetComponent<Animation>().AddClip(clip, name);
         }
@@ -201,7 +210,7 @@ public class AquariumTests
         Assert.Equal("Bone_2", readFish.transform.GetChild(0).GetChild(0).name);
         Animation anim = readFish.GetComponent<Animation>();
         for (int i = 0; i < FishAnimation.AnimateName.Length; i++)
-            Assert.Equal(new[] { "Bone_1/Bone_2:m_LocalScale.y:0=" + FishAnimation.AnimateName___[i].Length + " 1=2" }, Curves(anim.GetClip(FishAnimation.AnimateName[i])));
+            Assert.Equal(new[] { "Bone_1/Bone_2:m_LocalScale.y:0=" + FishAnimation.AnimateName___[i].Length + " 1=2.5" }, Curves(anim.GetClip(FishAnimation.AnimateName[i])));
         Assert.Null(anim.GetClip("ani_jump_high"));
     }
 
