@@ -146,7 +146,5 @@ public class MyTimerManager
             m_listTimer.Remove( timer );
             dicRemoveTimer[timer]();
         }
-
-        dicRemoveTimer.Clear();
     }
 }
