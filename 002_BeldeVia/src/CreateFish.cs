@@ -11,6 +11,6 @@ public class CreateFish
     public void LoadFish(string strFishID, Action<GameObject> callback)
     {
         LCfgFishData data = Singleton<LDataManager>.Instance.GetCfgDataElement<LCfgFishData>("FishData", int.Parse(strFishID));
-        Singleton<LAssetManager>.Instance.LoadAsset("fish", data.FishPatch, new BeldeVia.Common.LEventGo(callback), data.FishMolde);
+        Singleton<LAssetManager>.Instance.LoadAsset("fish", data.FishPath, new BeldeVia.Common.LEventGo(callback), data.FishModel);
     }
 }

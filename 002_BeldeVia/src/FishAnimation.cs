@@ -13,7 +13,7 @@ public class FishAnimation
     /// Indexes match AnimateName: file name at i becomes clip name at i. The last entry has no
     /// display name and is never loaded.
     /// </summary>
-    public static string[] AnimateName___ = new string[] { "ani_swim", "ani_jump", "ani_splash", "ani_scamper", "ani_jump_high" };
+    public static string[] AnimateFileName = new string[] { "ani_swim", "ani_jump", "ani_splash", "ani_scamper", "ani_jump_high" };
     public static string[] AnimateName = new string[] { "Swim", "Jump", "Splash", "Scamp" };
 
     private GameObject m_objReadFish;
@@ -53,12 +53,12 @@ public class FishAnimation
     public void AddFishAnimation()
     {
         ChangeBoneName(m_objReadFish.transform);
-        // Loop bound is AnimateName, the shorter array, so AnimateName___ must be at least as
+        // Loop bound is AnimateName, the shorter array, so AnimateFileName must be at least as
         // long.
         for (int i = 0; i < AnimateName.Length; i++)
         {
-            WriteAnimateToFile(m_strFishID, AnimateName___[i], m_objWriteFish);
-            ReadAnimateToFile(m_strFishID, AnimateName___[i], m_objReadFish, AnimateName[i]);
+            WriteAnimateToFile(m_strFishID, AnimateFileName[i], m_objWriteFish);
+            ReadAnimateToFile(m_strFishID, AnimateFileName[i], m_objReadFish, AnimateName[i]);
         }
     }
     /// <summary>

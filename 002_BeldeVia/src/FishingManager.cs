@@ -9,4 +9,4 @@ internal delegate void UpdateLureFunc();
 internal delegate void UpdateMainCamFunc();
 internal delegate void UpdateRadialBlurFunc();
 internal delegate void UpdateRodFunc();
-internal delegate void m_delUpdateFishRotateFunc();
+internal delegate void UpdateFishRotateFunc();

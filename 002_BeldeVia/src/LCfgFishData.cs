@@ -8,21 +8,21 @@ public class LCfgFishData : LCfgData
 {
     private int nNameId;
     private int nStar;
-    private string strFishPatch;
-    private string strFishMolde;
+    private string strFishPath;
+    private string strFishModel;
     private string strName;
     public string Name { get { return strName; } }
     public int Star { get { return nStar; } }
-    public string FishPatch { get { return strFishPatch; } }
-    public string FishMolde { get { return strFishMolde; } }
+    public string FishPath { get { return strFishPath; } }
+    public string FishModel { get { return strFishModel; } }
 
     public override void ResolveData(LByteArray bArr)
     {
         nId = bArr.ReadInt();
         nNameId = bArr.ReadInt();
         nStar = bArr.ReadInt();
-        strFishPatch = bArr.ReadString();
-        strFishMolde = bArr.ReadString();
+        strFishPath = bArr.ReadString();
+        strFishModel = bArr.ReadString();
     }
 
     public override void ReLoadStringData()

@@ -18,7 +18,7 @@ public class SecondCamObject : MonoBehaviour
         }
     }
 
-    public void EnableDepthOfFidld34(bool bEnable)
+    public void EnableDepthOfField(bool bEnable)
     {
     }
 

@@ -40,8 +40,8 @@ public class UiLoseFishInfo : LBaseUi
    {
        LCfgFishData data = TargetFishInfo.currentFish;
 
-       Singleton<LAssetManager>.Instance.LoadAsset("fish", data.FishPatch
-           ,loadingFish, data.FishMolde);
+       Singleton<LAssetManager>.Instance.LoadAsset("fish", data.FishPath
+           ,loadingFish, data.FishModel);
    }
 
    /// <summary>

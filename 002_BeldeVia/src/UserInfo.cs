@@ -11,7 +11,7 @@ public class UserInfo
     private static int __eCurrLesson_InGame = 6;
     private static int __eCurrLesson_InGameCasting;
     private static int __eCurrLesson_InGameEquip;
-    private static int __eCurrLesson_InGameJerking;
+    private static int __eCurrLesson_InGameDragging;
     private static int __eCurrLesson_InGamePowerZone;
     private static int __eCurrLesson_InGameReeling;
     private static int __eCurrLesson_InGameStun;
@@ -43,18 +43,15 @@ public class UserInfo
         }
     }
 
-    /// <summary>
-    /// Dragging progress is stored in the field named Jerking; both names refer to the same value.
-    /// </summary>
     public static LessonInGameDraggin eCurrLesson_InGameDragging
     {
         get
         {
-            return (LessonInGameDraggin) __eCurrLesson_InGameJerking;
+            return (LessonInGameDraggin) __eCurrLesson_InGameDragging;
         }
         set
         {
-            __eCurrLesson_InGameJerking = (int) value;
+            __eCurrLesson_InGameDragging = (int) value;
         }
     }
 

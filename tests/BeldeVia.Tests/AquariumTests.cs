@@ -184,7 +184,7 @@ public class AquariumTests
         CultureInfo.CurrentCulture = CommaDecimals();
         Application.LoadLevel("Test");
         GameObject writeFish = Fish("Write");
-        foreach (string name in FishAnimation.AnimateName___)
+        foreach (string name in FishAnimation.AnimateFileName)
         {
             AnimationClip clip = new AnimationClip();
             AnimationCurve curve = new AnimationCurve();
@@ -203,14 +203,14 @@ public class AquariumTests
         finally
         {
             for (int i = 0; i < FishAnimation.AnimateName.Length; i++)
-                File.Delete(fishAni.GetFilePath("7002", FishAnimation.AnimateName___[i]));
+                File.Delete(fishAni.GetFilePath("7002", FishAnimation.AnimateFileName[i]));
             Directory.Delete(fishAni.GetFileFolderPath("7002"));
         }
         Assert.Equal("7002", readFish.name);
         Assert.Equal("Bone_2", readFish.transform.GetChild(0).GetChild(0).name);
         Animation anim = readFish.GetComponent<Animation>();
         for (int i = 0; i < FishAnimation.AnimateName.Length; i++)
-            Assert.Equal(new[] { "Bone_1/Bone_2:m_LocalScale.y:0=" + FishAnimation.AnimateName___[i].Length + " 1=2.5" }, Curves(anim.GetClip(FishAnimation.AnimateName[i])));
+            Assert.Equal(new[] { "Bone_1/Bone_2:m_LocalScale.y:0=" + FishAnimation.AnimateFileName[i].Length + " 1=2.5" }, Curves(anim.GetClip(FishAnimation.AnimateName[i])));
         Assert.Null(anim.GetClip("ani_jump_high"));
     }
 

@@ -68,8 +68,8 @@ public class DataTests
         LCfgFishData fish = data.GetCfgDataElement<LCfgFishData>("FishData", 1001);
         Assert.Equal("Black Bass", fish.Name);
         Assert.Equal(3, fish.Star);
-        Assert.Equal("Bass", fish.FishPatch);
-        Assert.Equal("fish_bass", fish.FishMolde);
+        Assert.Equal("Bass", fish.FishPath);
+        Assert.Equal("fish_bass", fish.FishModel);
         Assert.Null(data.GetCfgDataElement<LCfgFishData>("FishData", 1));
         Assert.Equal(30, data.GetCfgDataElement<LCfgLevelData>("LevelData", 3).AddLenLevel);
         Assert.Equal(string.Empty, Singleton<StringUtil>.Instance.GetString(1));
