@@ -126,8 +126,8 @@ public class FishAnimation
         }
 		Animation anim = objFish.GetComponentInChildren<Animation>();        
         // Any existing clip of the file name is dropped; the new clip is added under the new name.
-        AnimationClip objOldBindings = anim.GetClip(strAnimateName);
-        if (objOldBindings != null)
+        AnimationClip oldClip = anim.GetClip(strAnimateName);
+        if (oldClip != null)
         {
             anim.RemoveClip(strAnimateName);
         }
@@ -155,21 +155,21 @@ public class FishAnimation
             {
                 break;
             }
-            AnimationCurve animationCurve1 = new AnimationCurve();
+            AnimationCurve animationCurve = new AnimationCurve();
             strline = streamReader.ReadLine();
             while (! string.IsNullOrEmpty(strline) && ! strline.Contains("N"))
             {
-                string sttime;
-                string stValue;
-                GetString(strline, false, out sttime, out stValue);
+                string strTime;
+                string strValue;
+                GetString(strline, false, out strTime, out strValue);
                 // Numbers are read with a dot whatever the machine's culture, as they are written.
-                animationCurve1.AddKey(float.Parse(sttime, CultureInfo.InvariantCulture), float.Parse(stValue, CultureInfo.InvariantCulture));
+                animationCurve.AddKey(float.Parse(strTime, CultureInfo.InvariantCulture), float.Parse(strValue, CultureInfo.InvariantCulture));
                 strline = streamReader.ReadLine();
             }
             // Headers store the property as an index into the Transform property table, e.g. "4"
             // becomes m_LocalPosition.x.
             strProperty = GetCryptProperty(strProperty, false);
-            animationClip.SetCurve(strPath, typeof(Transform), strProperty, animationCurve1);
+            animationClip.SetCurve(strPath, typeof(Transform), strProperty, animationCurve);
         }
         anim.AddClip(animationClip, strAnimateNewName);
         streamReader.Close();

@@ -11,18 +11,16 @@ public class SmoothVector2
 
     public SmoothVector2()
     {
-        this.m_count = 10;
         this.m_total = UnityEngine.Vector2.zero;
         this.m_history = new System.Collections.Generic.List<UnityEngine.Vector2>();
         this.m_count = 10;
     }
 
-    public SmoothVector2(int i)
+    public SmoothVector2(int count)
     {
-        this.m_count = 10;
         this.m_total = UnityEngine.Vector2.zero;
         this.m_history = new System.Collections.Generic.List<UnityEngine.Vector2>();
-        this.m_count = i;
+        this.m_count = count;
     }
 
     public void Add(UnityEngine.Vector2 v)
@@ -51,6 +49,6 @@ public class SmoothVector2
     /// </summary>
     public UnityEngine.Vector2 Get()
     {
-        return this.m_total / (float)this.m_history.Count;
+        return this.m_total / this.m_history.Count;
     }
 }

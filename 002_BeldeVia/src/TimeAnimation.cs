@@ -116,18 +116,18 @@ public class TimeAnimation
         }
         // Progress at the moment of reversal; e.g. 0.3s into a 1s show gives 0.3, and hiding then
         // counts down from 0.3s.
-        float num = this.m_time_cur / this.m_time_max;
+        float progress = this.m_time_cur / this.m_time_max;
         // An interrupted transition is first closed with the End event of the opposite direction
         // before the new Begin fires.
         if (!this.m_stable)
         {
-            this.m_delegateAni(num, (!b) ? TimeAnimation.Ani.EndShow : TimeAnimation.Ani.EndHide);
+            this.m_delegateAni(progress, (!b) ? TimeAnimation.Ani.EndShow : TimeAnimation.Ani.EndHide);
         }
         this.m_show = b;
         this.m_stable = false;
         // Real time is used, so the animation still runs when Time.timeScale is 0.
         this.m_time_last = UnityEngine.Time.realtimeSinceStartup;
-        this.m_delegateAni(num, (!b) ? TimeAnimation.Ani.BeginHide : TimeAnimation.Ani.BeginShow);
+        this.m_delegateAni(progress, (!b) ? TimeAnimation.Ani.BeginHide : TimeAnimation.Ani.BeginShow);
         if (b)
         {
             this.m_delegateUpdate = new TimeAnimation.DelegateUpdate(this.UpdateShow);

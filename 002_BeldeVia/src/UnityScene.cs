@@ -39,56 +39,56 @@ public class UnityScene
 
     public static void GoAchievement()
     {
-        UnityScene.currentSceneName = "AchievementScene";
-        UnityEngine.Application.LoadLevel("AchievementScene");
+        UnityScene.currentSceneName = Achievement;
+        UnityEngine.Application.LoadLevel(Achievement);
     }
 
     public static void GoAquarium()
     {
-        UnityScene.currentSceneName = "iQuariumV2Scene";
-        UnityEngine.Application.LoadLevel("iQuariumV2Scene");
+        UnityScene.currentSceneName = Aquarium;
+        UnityEngine.Application.LoadLevel(Aquarium);
     }
 
     public static void GoCredit()
     {
-        UnityScene.currentSceneName = "CreditScene";
-        UnityEngine.Application.LoadLevel("CreditScene");
+        UnityScene.currentSceneName = Credit;
+        UnityEngine.Application.LoadLevel(Credit);
     }
 
     public static void GoFirst()
     {
-        UnityScene.currentSceneName = "FirstScene";
-        UnityEngine.Application.LoadLevel("FirstScene");
+        UnityScene.currentSceneName = First;
+        UnityEngine.Application.LoadLevel(First);
     }
 
     public static void GoGacha()
     {
-        UnityScene.currentSceneName = "GachaV2Scene";
-        UnityEngine.Application.LoadLevel("GachaV2Scene");
+        UnityScene.currentSceneName = Gacha;
+        UnityEngine.Application.LoadLevel(Gacha);
     }
 
     public static void GoGame()
     {
-        UnityScene.currentSceneName = "InGameScene";
-        UnityEngine.Application.LoadLevel("InGameScene");
+        UnityScene.currentSceneName = InGame;
+        UnityEngine.Application.LoadLevel(InGame);
     }
 
     public static void GoMailBox()
     {
-        UnityScene.currentSceneName = "MailBoxScene";
-        UnityEngine.Application.LoadLevel("MailBoxScene");
+        UnityScene.currentSceneName = MailBox;
+        UnityEngine.Application.LoadLevel(MailBox);
     }
 
     public static void GoMain()
     {
-        UnityScene.currentSceneName = "MainTitleScene";
-        UnityEngine.Application.LoadLevel("MainTitleScene");
+        UnityScene.currentSceneName = Main;
+        UnityEngine.Application.LoadLevel(Main);
     }
 
     public static void GoOption()
     {
-        UnityScene.currentSceneName = "OptionScene";
-        UnityEngine.Application.LoadLevel("OptionScene");
+        UnityScene.currentSceneName = Option;
+        UnityEngine.Application.LoadLevel(Option);
     }
 
     /// <summary>

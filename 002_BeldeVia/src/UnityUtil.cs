@@ -11,8 +11,7 @@ public class UnityUtil
     {
         get
         {
-            // 0x7dc is 2012, matching DefaultDateStr.
-            return new DateTime(0x7dc, 1, 1);
+            return new DateTime(2012, 1, 1);
         }
     }
 
@@ -31,9 +30,9 @@ public class UnityUtil
 
     public static void AddList<T>(List<T> list, T[] arr)
     {
-        foreach (T local in arr)
+        foreach (T item in arr)
         {
-            list.Add(local);
+            list.Add(item);
         }
     }
 
@@ -68,10 +67,10 @@ public class UnityUtil
             {
                 return gameObject.GetComponent<T>();
             }
-            T local = FindRecursively<T>(gameObject, name);
-            if (local != null)
+            T found = FindRecursively<T>(gameObject, name);
+            if (found != null)
             {
-                return local;
+                return found;
             }
         }
         return default(T);
@@ -110,12 +109,12 @@ public class UnityUtil
 
     public static string GetFieldSafe(JSONObject p, string name)
     {
-        JSONObject obj2 = p.GetField(name);
-        if (obj2 == null)
+        JSONObject field = p.GetField(name);
+        if (field == null)
         {
             return string.Empty;
         }
-        string str = obj2.str;
+        string str = field.str;
         if (str == null)
         {
             return string.Empty;
@@ -128,22 +127,22 @@ public class UnityUtil
     /// </summary>
     public static DateTime GetLeftTimeDate(int left_time)
     {
-        return DateTime.Now.AddSeconds((double)-left_time);
+        return DateTime.Now.AddSeconds(-left_time);
     }
 
     public static DateTime GetLeftTimeDate(int left_time, DateTime date)
     {
-        return date.AddSeconds((double)-left_time);
+        return date.AddSeconds(-left_time);
     }
 
     public static string GetLeftTimeDateStr(int left_time)
     {
-        return DateTime.Now.AddSeconds((double)-left_time).ToString("yyyy-MM-dd HH:mm:ss");
+        return DateTime.Now.AddSeconds(-left_time).ToString("yyyy-MM-dd HH:mm:ss");
     }
 
     public static string GetLeftTimeDateStr(int left_time, DateTime date)
     {
-        return date.AddSeconds((double)-left_time).ToString("yyyy-MM-dd HH:mm:ss");
+        return date.AddSeconds(-left_time).ToString("yyyy-MM-dd HH:mm:ss");
     }
 
     /// <summary>
@@ -152,16 +151,16 @@ public class UnityUtil
     /// </summary>
     public static float GetRatio(float r, float min, float max)
     {
-        float num = (r - min) / (max - min);
-        if (num < 0f)
+        float ratio = (r - min) / (max - min);
+        if (ratio < 0f)
         {
-            num = 0f;
+            ratio = 0f;
         }
-        if (num > 1f)
+        if (ratio > 1f)
         {
-            num = 1f;
+            ratio = 1f;
         }
-        return num;
+        return ratio;
     }
 
     /// <summary>
@@ -174,27 +173,25 @@ public class UnityUtil
             Debug.LogError("GetRatioInt: max == 0");
             return 1f;
         }
-        float num = cur;
-        float num2 = max;
-        float num3 = num / num2;
-        if (num3 > 1f)
+        float ratio = (float)cur / max;
+        if (ratio > 1f)
         {
-            num3 = 1f;
+            ratio = 1f;
         }
-        if (num3 < 0f)
+        if (ratio < 0f)
         {
-            num3 = 0f;
+            ratio = 0f;
         }
-        return num3;
+        return ratio;
     }
 
     public static void GetResolutionWorldSpace(Camera camera, out Vector2 vSize)
     {
         // orthographicSize is half the view height, so the full height is twice it; width follows
         // from aspect.
-        float num = camera.orthographicSize * 2f;
-        vSize.x = num * camera.aspect;
-        vSize.y = num;
+        float height = camera.orthographicSize * 2f;
+        vSize.x = height * camera.aspect;
+        vSize.y = height;
     }
 
     public static string HexToString(byte[] buf, int size)
@@ -274,12 +271,12 @@ public class UnityUtil
         {
             Debug.LogError("QuestMark load error!");
         }
-        GameObject obj2 = UnityEngine.Object.Instantiate(original) as GameObject;
-        Transform transform = obj2.transform;
+        GameObject questMark = UnityEngine.Object.Instantiate(original) as GameObject;
+        Transform transform = questMark.transform;
         transform.parent = tmParent;
         transform.localScale = Vector3.one;
         transform.localPosition = vPos;
-        return obj2;
+        return questMark;
     }
 
     /// <summary>
@@ -289,15 +286,14 @@ public class UnityUtil
     public static Dictionary<string, string> ParsingKV(string script)
     {
         Dictionary<string, string> dictionary = new Dictionary<string, string>();
-        char[] separator = new char[] { '\n' };
-        foreach (string str in script.Split(separator))
+        foreach (string str in script.Split('\n'))
         {
             int index = str.IndexOf('=');
             if (index > 0)
             {
                 string key = str.Substring(0, index);
-                string str3 = str.Substring(index + 1);
-                dictionary[key] = str3;
+                string value = str.Substring(index + 1);
+                dictionary[key] = value;
             }
         }
         return dictionary;
@@ -480,12 +476,12 @@ public class UnityUtil
         {
             return 0f;
         }
-        float num = (r - delay) / max;
-        if (num > 1f)
+        float value = (r - delay) / max;
+        if (value > 1f)
         {
             return 1f;
         }
-        return num;
+        return value;
     }
 
     public static void SetMirrorUpDown(Image img)
@@ -537,14 +533,14 @@ public class UnityUtil
     {
         for (int i = 0; i < arr.Length; i++)
         {
-            T local = arr[i];
+            T temp = arr[i];
             if ((i + 1) < arr.Length)
             {
                 // The int overload of Random.Range excludes the upper bound, so index stays inside
                 // the array.
                 int index = UnityEngine.Random.Range(i + 1, arr.Length);
                 arr[i] = arr[index];
-                arr[index] = local;
+                arr[index] = temp;
             }
         }
     }

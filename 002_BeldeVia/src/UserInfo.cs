@@ -1,14 +1,9 @@
-using System.Runtime.CompilerServices;
-
 /// <summary>
 /// Static tutorial progress held as ints and exposed through enum-typed properties.
 /// </summary>
 public class UserInfo
 {
-    /// <summary>
-    /// 6 is LessonFishingOnce in LessonInGame.
-    /// </summary>
-    private static int __eCurrLesson_InGame = 6;
+    private static int __eCurrLesson_InGame = (int) LessonInGame.LessonFishingOnce;
     private static int __eCurrLesson_InGameCasting;
     private static int __eCurrLesson_InGameEquip;
     private static int __eCurrLesson_InGameDragging;
@@ -103,15 +98,11 @@ public class UserInfo
         }
     }
 
-    /// <summary>
-    /// 9 is LessonInGame.LessonEnd; changing that enum's order changes this check and the initial
-    /// value 6.
-    /// </summary>
     public static bool LessonEnd
     {
         get
         {
-            return __eCurrLesson_InGame == 9;
+            return __eCurrLesson_InGame == (int) LessonInGame.LessonEnd;
         }
     }
 
