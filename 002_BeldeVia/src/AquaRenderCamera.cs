@@ -124,8 +124,7 @@ public class AquaRenderCamera : MonoBehaviour
 
     void SetMissionShader(AquaFishObject script, bool bGotFish) {
         if (bGotFish) return;
-        GameObject objTest = script.gameObject;
-        Renderer objRender = objTest.GetComponentInChildren<Renderer>();
+        Renderer objRender = script.GetComponentInChildren<Renderer>();
         objRender.material.shader = Resources.Load("Custom/MissionFish") as Shader;
         script.SetMissionFishShader();
     }
@@ -134,17 +133,17 @@ public class AquaRenderCamera : MonoBehaviour
     /// The screen corner projected at depth z gives the half extents, so random positions fill a
     /// range centred on the origin.
     /// </summary>
-    void SetRandomPlacement(Transform m_tmFish, float z, bool bUseDefPos) {
+    void SetRandomPlacement(Transform tmFish, float z, bool bUseDefPos) {
         Vector3 spawnerMax = new Vector3(Camera.main.pixelWidth, Camera.main.pixelHeight, z);
         Vector3 spawnerStart = Camera.main.ScreenToWorldPoint(spawnerMax);
 
         float randomDegree = Random.Range(0.0f, 360.0f);
-        m_tmFish.localRotation = Quaternion.AngleAxis(randomDegree, Vector3.up); 
+        tmFish.localRotation = Quaternion.AngleAxis(randomDegree, Vector3.up); 
 
         float randomX = Random.Range(-spawnerStart.x, spawnerStart.x);
         float randomY = Random.Range(-spawnerStart.y, spawnerStart.y);
 
-        Vector3 fishPos = m_tmFish.localPosition;
+        Vector3 fishPos = tmFish.localPosition;
 
         if (!bUseDefPos) {
             fishPos.x = randomX;
@@ -158,7 +157,7 @@ public class AquaRenderCamera : MonoBehaviour
             m_iMissionFishIdx++;
         }
 
-        m_tmFish.localPosition = fishPos;
+        tmFish.localPosition = fishPos;
     }
 
     public void BeginLoadFish(DelegateLoadFishComplete delLoadComplete)
