@@ -101,7 +101,7 @@ public class FishAnimation
         {
             AnimationClip animationClip = objFish.GetComponentInChildren<Animation>().GetClip(strAnimateName);
             Directory.CreateDirectory(GetFileFolderPath(strFishID));
-            StreamWriter streamWriter = new StreamWriter(GetFilePath(strFishID, strAnimateName), false, Encoding.Default);
+            using StreamWriter streamWriter = new StreamWriter(GetFilePath(strFishID, strAnimateName), false, Encoding.Default);
             foreach (EditorCurveBinding binding in AnimationUtility.GetCurveBindings(animationClip))
             {
                 streamWriter.WriteLine("N," + GetCryptProperty(binding.propertyName, true) + "," + GetCryptPath(binding.path));
@@ -110,7 +110,6 @@ public class FishAnimation
                     streamWriter.WriteLine(key.time.ToString(CultureInfo.InvariantCulture) + "," + key.value.ToString(CultureInfo.InvariantCulture));
                 }
             }
-            streamWriter.Close();
         }
     }
     /// <summary>
