@@ -139,6 +139,7 @@ public class MyTimerManager
             timer.Update();
 
         // remove; a timer released by a remove-after callback is removed on the next Update
+        if( m_dicRemoveTimer.Count == 0 ) return;
         Dictionary<MyTimer, DelegateRemoveTimerAfter> dicRemoveTimer = m_dicRemoveTimer;
         m_dicRemoveTimer = new Dictionary<MyTimer, DelegateRemoveTimerAfter>();
         foreach( MyTimer timer in dicRemoveTimer.Keys )
